@@ -6,7 +6,7 @@ namespace MIBERA.Tests {
 
     // Drives the start as a user does: its arguments and typed lines in, its printed lines out.
     public class WorkflowTests {
-        private const string Manager = "sent to MMUSTERMANN (Max Sample Mustermann, m.mustermann@company.example)";
+        private const string SentToManager = "sent to MMUSTERMANN (Max Sample Mustermann, m.mustermann@company.example)";
 
         private static string[] Start(string typed, params string[] args) {
             StringWriter output = new StringWriter();
@@ -22,7 +22,7 @@ namespace MIBERA.Tests {
 
         [Fact]
         public void SubmitSendsTheDocumentToTheInitiatorsManager() {
-            Assert.Equal(new[] { Manager }, Start("", "ASMITH", "wfTextBoxOnly12157=Laptop"));
+            Assert.Equal(new[] { SentToManager }, Start("", "ASMITH", "wfTextBoxOnly12157=Laptop"));
         }
 
         [Fact]
